@@ -28,7 +28,8 @@ namespace ConsoleApp1
             // Create an instance of HxCfgFile
             Guid hxCLSID = new Guid("F4B19511-207B-11D1-8C7D-004095E12BC7");
             // The object is created from its class ID, so this fails unless that COM class is
-            // registered on the machine; where there is no COM, the HxCfgFile class is created directly.
+            // registered on the machine.
+            // Where there is no COM, the HxCfgFile class is created directly.
             HXCFGFILLib.HxCfgFile hxObj = (HXCFGFILLib.HxCfgFile)Activator.CreateInstance(Type.GetTypeFromCLSID(hxCLSID) ?? typeof(HxCfgFile));
 
             hxObj.LoadFile(input);
