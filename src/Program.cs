@@ -20,7 +20,7 @@ namespace ConsoleApp1
 
             // Any option other than "ascii", in any letter case and with or without leading
             // dashes, counts as binary, so a mistyped option still produces a binary file.
-            bool action = args[1].TrimStart('-').Equals("ascii", StringComparison.OrdinalIgnoreCase);
+            bool toAscii = args[1].TrimStart('-').Equals("ascii", StringComparison.OrdinalIgnoreCase);
 
             string input = args[0];
             string output = args[2];
@@ -35,7 +35,7 @@ namespace ConsoleApp1
             hxObj.LoadFile(input);
 
             // The -ascii option calls StoreFile, and every other option calls SerializeFile.
-            if (action)
+            if (toAscii)
             {
                 hxObj.StoreFile(output, 0);
             }
